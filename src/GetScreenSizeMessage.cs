@@ -50,7 +50,7 @@ namespace DesktopControllerMessages
                 get
                 {
                     // Uses heights only, so it assumes the same scale horizontally.
-                    return (float)realHeight / (float)virtualHeight;
+                    return (float)realHeight / virtualHeight;
                 }
             }
         }
