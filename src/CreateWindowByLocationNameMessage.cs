@@ -5,9 +5,6 @@ namespace DesktopControllerMessages
     [Serializable]
     public class CreateWindowByLocationNameMessage
     {
-        /// <summary>
-        /// Comment names this the URL; locationName is kept separately from it.
-        /// </summary>
         public string location;  // also known as URL
         public string locationName;
         public int x;
